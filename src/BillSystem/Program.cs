@@ -24,10 +24,10 @@ namespace BillSystem
         public static string appSecret = "YOUR_APP_SECRET";
 
          /// <summary>
-         /// ADO.NET expands |DataDirectory| to the application's data directory, so the Access file
-         /// is read from its data subfolder.
+         /// The SQLite3 ODBC driver opens the database file tickdb.db in the data subfolder beside
+         /// the program.
          /// </summary>
-         public static string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;User ID=admin;Password=;Data Source=|DataDirectory|data\\tickdb.mdb";
+         public static string strConn = "Driver=SQLite3;Database=" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data/tickdb.db");
 
           [STAThread]
         static void Main()

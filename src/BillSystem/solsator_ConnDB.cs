@@ -1,5 +1,6 @@
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Data;
+using System.Text.RegularExpressions;
 
 namespace BillSystem
 {
@@ -16,11 +17,11 @@ namespace BillSystem
         /// </summary>
         /// <param name="mySql"></param>
         /// <returns></returns>
-        public int ExecNonQuery(string mySql)
+        public int ExecNonQuery(string mySql, params object[] values)
         {
-            OleDbConnection myConn = new OleDbConnection(Program.strConn);
-            OleDbCommand myCmd = new OleDbCommand(mySql, myConn);
-            myCmd.CommandText = mySql;
+            OdbcConnection myConn = new OdbcConnection(Program.strConn);
+            OdbcCommand myCmd = new OdbcCommand(mySql, myConn);
+            SetCommand(myCmd, mySql, values);
             myConn.Open();
             int num = myCmd.ExecuteNonQuery();
             myCmd.Dispose();
@@ -32,11 +33,11 @@ namespace BillSystem
         /// </summary>
         /// <param name="mySql"></param>
         /// <returns></returns>
-        public object ExecScalar(string mySql)
+        public object ExecScalar(string mySql, params object[] values)
         {
-            OleDbConnection myConn = new OleDbConnection(Program.strConn);
-            OleDbCommand myCmd = myConn.CreateCommand();
-            myCmd.CommandText = mySql;
+            OdbcConnection myConn = new OdbcConnection(Program.strConn);
+            OdbcCommand myCmd = myConn.CreateCommand();
+            SetCommand(myCmd, mySql, values);
             myConn.Open();
             object myObj = myCmd.ExecuteScalar();
             myCmd.Dispose();
@@ -44,17 +45,17 @@ namespace BillSystem
             return myObj;
         }
         /// <summary>
-        /// 执行SQL语句取数据，封装到OleDbDataReader数据库阅读器中。
+        /// 执行SQL语句取数据，封装到OdbcDataReader数据库阅读器中。
         /// </summary>
         /// <param name="mySql">SQL语句</param>
-        /// <returns>OleDbDataReader数据库阅读器</returns>
-        public OleDbDataReader ExecReader(string mySql)
+        /// <returns>OdbcDataReader数据库阅读器</returns>
+        public OdbcDataReader ExecReader(string mySql)
         {
-            OleDbConnection myConn = new OleDbConnection(Program.strConn);
-            OleDbCommand myCmd = myConn.CreateCommand();
-            myCmd.CommandText = mySql;
+            OdbcConnection myConn = new OdbcConnection(Program.strConn);
+            OdbcCommand myCmd = myConn.CreateCommand();
+            SetCommand(myCmd, mySql);
             myConn.Open();
-            OleDbDataReader myReader = myCmd.ExecuteReader(CommandBehavior.CloseConnection);
+            OdbcDataReader myReader = myCmd.ExecuteReader(CommandBehavior.CloseConnection);
             myCmd.Dispose();
             return myReader;
         }
@@ -64,17 +65,29 @@ namespace BillSystem
         /// <param name="mySql">SQL语句</param>
         /// <param name="myTable">数据表名</param>
         /// <returns>DataSet数据集</returns>
-        public DataSet ExecDataSet(string mySql, string myTable)
+        public DataSet ExecDataSet(string mySql, string myTable, params object[] values)
         {
-            OleDbConnection myConn = new OleDbConnection(Program.strConn);
-            OleDbCommand myCmd = myConn.CreateCommand();
-            OleDbDataAdapter myAdapter = new OleDbDataAdapter(mySql, myConn);
+            OdbcConnection myConn = new OdbcConnection(Program.strConn);
+            OdbcCommand myCmd = myConn.CreateCommand();
+            SetCommand(myCmd, mySql, values);
+            OdbcDataAdapter myAdapter = new OdbcDataAdapter(myCmd);
             DataSet myDataSet = new DataSet();
             myConn.Open();
             myAdapter.Fill(myDataSet, myTable);
             myAdapter.Dispose();
             myConn.Close();
             return myDataSet;
+        }
+        /// <summary>
+        /// 改写Access日期常量#yyyy-MM-dd#为ODBC日期{d 'yyyy-MM-dd'}，并按顺序绑定?参数
+        /// </summary>
+        private static void SetCommand(OdbcCommand myCmd, string mySql, params object[] values)
+        {
+            myCmd.CommandText = Regex.Replace(mySql, @"#(\d{4}-\d{1,2}-\d{1,2})#", "{d '$1'}");
+            foreach (object value in values)
+            {
+                myCmd.Parameters.AddWithValue("?", value);
+            }
         }
     }
 }

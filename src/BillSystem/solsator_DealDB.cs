@@ -24,9 +24,9 @@ namespace BillSystem
         /// </summary>
         /// <param name="Sql">SQL语句</param>
         /// <returns>数据库对象DataTable</returns>
-        public DataTable GetTab(string Sql)
+        public DataTable GetTab(string Sql, params object[] values)
         {
-            return ExecDataSet(Sql, "tmpTab").Tables[0];
+            return ExecDataSet(Sql, "tmpTab", values).Tables[0];
         }
 
         /// <summary>
@@ -52,9 +52,9 @@ namespace BillSystem
         /// </summary>
         /// <param name="Sql">SQL语句</param>
         /// <returns>受影响的行数</returns>
-        public int UpdateObject(string Sql)
+        public int UpdateObject(string Sql, params object[] values)
         {
-            return ExecNonQuery(Sql);
+            return ExecNonQuery(Sql, values);
         }
 
         /// <summary>
@@ -62,9 +62,9 @@ namespace BillSystem
         /// </summary>
         /// <param name="Sql">Sql语句</param>
         /// <returns></returns>
-        public bool ExistRecord(string Sql)
+        public bool ExistRecord(string Sql, params object[] values)
         {
-            int count = Convert.ToInt32(ExecScalar(Sql));
+            int count = Convert.ToInt32(ExecScalar(Sql, values));
             if (count > 0)
             { return true; }
             else
