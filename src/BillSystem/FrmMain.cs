@@ -246,7 +246,6 @@ namespace BillSystem
 		private void exittool_Click(object sender, EventArgs e)
 		{
 			Close();
-			base.Dispose();
 		}
 
         private void toolsubadd_Click(object sender, EventArgs e)

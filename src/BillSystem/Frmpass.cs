@@ -182,6 +182,7 @@ namespace BillSystem
 					myDB.UpdateObject(mySql);
 					 
 					MessageBox.Show("操作员密码修改成功,下次登录时生效!");
+					this.Close();
 					this.Dispose();
 				}
 			}

@@ -62,6 +62,7 @@ namespace BillSystem
 
 		private void btncancel_Click(object sender, EventArgs e)
 		{
+			Close();
 			Dispose();
 		}
 
@@ -101,7 +102,7 @@ namespace BillSystem
 			if (!string.IsNullOrEmpty(acceptorName))
 			{
 				isSearch = true;
-				text = text + " and  cdkmc like '%" + acceptorName + "%'";
+				text = text + " and  cdhmc like '%" + acceptorName + "%'";
 			}
 			if (!string.IsNullOrEmpty(text3))
 			{
