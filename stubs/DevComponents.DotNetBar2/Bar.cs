@@ -19,7 +19,6 @@ namespace DevComponents.DotNetBar
 
 		public new SubItemsCollection Items { get { return items; } }
 		public eDockSide DockSide { get; set; }
-		public bool Stretch { get; set; }
 		public eDotNetBarStyle Style { get; set; }
 
 		public void BeginInit()
@@ -62,7 +61,7 @@ namespace DevComponents.DotNetBar
 		public event EventHandler Click;
 
 		public string Name { get { return Item.Name; } set { Item.Name = value; } }
-		public virtual string Text { get { return Item.Text; } set { Item.Text = value; } }
+		public string Text { get { return Item.Text; } set { Item.Text = value; } }
 		public bool Enabled { get { return Item.Enabled; } set { Item.Enabled = value; } }
 		public bool BeginGroup { get; set; }
 		public eItemAlignment ItemAlignment { get; set; }

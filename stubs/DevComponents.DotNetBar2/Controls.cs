@@ -7,8 +7,8 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar
 {
 	public enum eButtonColor { BlueWithBackground }
-	public enum eButtonStyle { Default, ImageAndText }
-	public enum eItemAlignment { Near, Far }
+	public enum eButtonStyle { ImageAndText }
+	public enum eItemAlignment { Far }
 	public enum eDockSide { Top }
 	public enum eDotNetBarStyle { Office2007, Office2010 }
 	public enum eSplitterStyle { Office2007 }
@@ -17,7 +17,7 @@ namespace DevComponents.DotNetBar
 	public enum eBorderType { SingleLine }
 	public enum eStyleBorderType { Solid }
 	[System.Flags]
-	public enum eBorderSide { Left = 1, Right = 2, Top = 4, Bottom = 8 }
+	public enum eBorderSide { Left = 1, Right = 2, Bottom = 4 }
 	public enum eColorSchemePart { BarBackground, BarBackground2, BarDockedBorder, ItemPressedBackground, ItemPressedBackground2, ItemText, PanelBackground, PanelBackground2, PanelBorder }
 
 	public class ElementStyle
@@ -65,13 +65,16 @@ namespace DevComponents.DotNetBar.Controls
 		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
 		{
 			System.Data.DataTable table = DataSource as System.Data.DataTable;
-			foreach (DataGridViewRow row in Rows)
+			if (table != null)
 			{
-				foreach (DataGridViewCell cell in row.Cells)
+				foreach (DataGridViewRow row in Rows)
 				{
-					if (table != null && table.Columns.Contains(cell.OwningColumn.DataPropertyName))
+					foreach (DataGridViewCell cell in row.Cells)
 					{
-						cell.ValueType = table.Columns[cell.OwningColumn.DataPropertyName].DataType;
+						if (table.Columns.Contains(cell.OwningColumn.DataPropertyName))
+						{
+							cell.ValueType = table.Columns[cell.OwningColumn.DataPropertyName].DataType;
+						}
 					}
 				}
 			}

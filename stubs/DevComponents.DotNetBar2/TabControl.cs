@@ -34,7 +34,7 @@ namespace DevComponents.DotNetBar
 	{
 		private readonly ItemStyle style = new ItemStyle();
 
-		public new ItemStyle Style { get { return style; } }
+		public ItemStyle Style { get { return style; } }
 		public TabItem TabItem { get; set; }
 	}
 
