@@ -258,7 +258,6 @@ namespace BillSystem
 		{
 			Program.IsSearch = false;
 			base.Dispose();
-			Application.Exit();
 		}
 
 		private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)

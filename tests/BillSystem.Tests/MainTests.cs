@@ -230,10 +230,18 @@ namespace BillSystem.Tests
 				Ui.Do(() => Ui.Click(main.Bar2, "exittool"));
 				Ui.Do(main.Close);
 				Assert.True(main.Visible);
+				Assert.Equal(new[] { "真的要退出程序吗？", "真的要退出程序吗？" }, Ui.Messages);
+				main.Dispose();
+				frmlogin login = new frmlogin();
+				login.TextBoxX1.Text = "admin";
+				login.TextBoxX2.Text = "admin";
 				Ui.Answer = "OK";
-				Ui.Do(() => Ui.Click(main.Bar2, "exittool"));
-				Assert.False(main.Visible);
-				Assert.Equal(new[] { "真的要退出程序吗？", "真的要退出程序吗？", "真的要退出程序吗？" }, Ui.Messages);
+				Ui.Do(() => login.ShowDialog(), f =>
+				{
+					if (f == login) login.ButtonX1.PerformClick();
+					else Ui.Click(((FrmMain)f).Bar2, "exittool");
+				});
+				Assert.False(login.Visible);
 			});
 		}
 	}

@@ -41,6 +41,7 @@ namespace BillSystem.Tests
 					error = e;
 				}
 			});
+			thread.IsBackground = true;
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.Start();
 			Assert.True(thread.Join(120000), "the test hung");
