@@ -18,7 +18,8 @@ namespace BillSystem
 
 		private solsator_DealDB myDB = new solsator_DealDB();
 
-		// The face labels, in the order they stand on the bill; each value ends at the next label.
+		// The face labels, in the order they stand on the bill; each value ends at the next label, the two dates
+		// after 10 characters.
 		private static readonly string[] labels = { "票据号码", "票据金额", "出票人全称", "出票人账号", "出票人开户行", "出票人行号", "收款人全称", "收款人账号", "收款人开户行", "收款人行号", "承兑行名称", "承兑行行号", "承兑行账号", "出票日", "到期日" };
 
 		internal LabelX LabelX1;
@@ -75,7 +76,8 @@ namespace BillSystem
 			for (int i = 0; i < labels.Length; i++)
 			{
 				string next = i + 1 < labels.Length ? labels[i + 1] : "转让背书";
-				values[i] = Caiji.Get_Caiji(txt, labels[i], 1, next, i >= 13 ? 10 : 0).Trim(':', '：');
+				values[i] = Caiji.Get_Caiji(txt, labels[i], 1, next, 0).Trim(':', '：');
+				if (i >= 13 && values[i].Length > 10) values[i] = values[i].Substring(0, 10);
 			}
 			string pjhm = values[0];
 			if (pjhm == "")

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BillSystem.Tests
@@ -67,7 +68,9 @@ namespace BillSystem.Tests
 		{
 			Ui.Run(() =>
 			{
-				Assert.True(new FrmCaiji(new FrmMain()).Caiji_Save(Face + endorsement, layout));
+				string face = layout == 1 ? Regex.Replace(Face, @"(\S+) (\S+)", "$1：$2") : Face;
+				Assert.True(new FrmCaiji(new FrmMain()).Caiji_Save(face + endorsement, layout));
+				Assert.Equal(new object[] { new DateTime(2024, 3, 5), new DateTime(2024, 9, 5) }, db.GetRow("select cpr,dqr from fd_tick").ItemArray);
 				Assert.Equal(new object[] { 1, "甲公司", "乙公司", mark, "2024-04-01" },
 					db.GetTab("select xh,bsr,bbsr,bz,bsrq from fd_tick_beishu").Rows[0].ItemArray);
 			});
