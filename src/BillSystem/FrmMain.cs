@@ -252,6 +252,7 @@ namespace BillSystem
         {
             FrmCaiji myfrm = new FrmCaiji(this);
             myfrm.ShowDialog();
+            myfrm.Dispose();
         }
 
         private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)

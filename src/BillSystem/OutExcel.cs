@@ -12,8 +12,8 @@ namespace BillSystem
 
         /// <summary>
         /// Writes the visible columns of dgv to a new sheet: row 1 holds the merged title, row 2
-        /// the headers, and the data starts at row 3. Returns false only for an empty grid; once
-        /// Excel is started it returns true.
+        /// the headers, and the data starts at row 3. Returns false for an empty grid or when filling
+        /// or saving the sheet fails.
         /// </summary>
         public bool OutToExcelFromDataGridView(string title, DataGridView dgv,bool isShowExcel, string fileName)
         {
@@ -60,7 +60,12 @@ namespace BillSystem
                     {
                         if (dgv.Columns[i].Visible)
                         {
-                            if (dgv[i, k].ValueType == typeof(string))
+                            if (dgv[i, k].Value == null || dgv[i, k].Value == DBNull.Value)
+                            {
+                                // An empty cell stays empty on the sheet.
+                                excel.Cells[k + 3, exceli] = "";
+                            }
+                            else if (dgv[i, k].ValueType == typeof(string))
                             {
                                 // The leading apostrophe makes Excel keep the value as text, so a
                                 // code like 00123 keeps its zeros.
@@ -108,6 +113,7 @@ namespace BillSystem
             }
             catch
             {
+                return false;
             }
             finally
             {

@@ -126,6 +126,12 @@ namespace BillSystem
 				isSearch = true;
 				text = text + " and  dqr <= #" + text6 + "#";
 			}
+			// 清除查询 drops the filter, so the list shows today's bills again.
+			if (chksearch.Checked)
+			{
+				text = "";
+				isSearch = false;
+			}
 			// Both values must be set before Loadinfo, which reloads the list.
 			Program.SearchSql = text;
 			Program.IsSearch = isSearch;
@@ -251,7 +257,7 @@ namespace BillSystem
 			// 
 			// btnsearch
 			// 
-			btnsearch.AccessibleRole = AccessibleRole.CheckButton;
+			btnsearch.AccessibleRole = AccessibleRole.PushButton;
 			btnsearch.ColorTable = eButtonColor.BlueWithBackground;
 			btnsearch.Location = new Point(194, 205);
 			btnsearch.Name = "btnsearch";

@@ -42,6 +42,8 @@ namespace BillSystem
 
         private void toolsubedit_Click(object sender, EventArgs e)
         {
+            // The toolbar takes no focus, so a cell still being edited is committed first.
+            gcmcview.EndEdit();
             // Cells are read by position, matching the designer column order id, lid, lname,
             // lwidth, isview; reordering those columns changes what each index reads.
             for (int i = 0; i < gcmcview.RowCount; i++)

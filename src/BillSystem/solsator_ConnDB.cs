@@ -22,11 +22,16 @@ namespace BillSystem
             OdbcConnection myConn = new OdbcConnection(Program.strConn);
             OdbcCommand myCmd = new OdbcCommand(mySql, myConn);
             SetCommand(myCmd, mySql, values);
-            myConn.Open();
-            int num = myCmd.ExecuteNonQuery();
-            myCmd.Dispose();
-            myConn.Close();
-            return num;
+            try
+            {
+                myConn.Open();
+                return myCmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                myCmd.Dispose();
+                myConn.Close();
+            }
         }
         /// <summary>
         /// 有返回值执行SQL命令
@@ -38,11 +43,16 @@ namespace BillSystem
             OdbcConnection myConn = new OdbcConnection(Program.strConn);
             OdbcCommand myCmd = myConn.CreateCommand();
             SetCommand(myCmd, mySql, values);
-            myConn.Open();
-            object myObj = myCmd.ExecuteScalar();
-            myCmd.Dispose();
-            myConn.Close();
-            return myObj;
+            try
+            {
+                myConn.Open();
+                return myCmd.ExecuteScalar();
+            }
+            finally
+            {
+                myCmd.Dispose();
+                myConn.Close();
+            }
         }
         /// <summary>
         /// 执行SQL语句取数据，封装到OdbcDataReader数据库阅读器中。
@@ -55,7 +65,16 @@ namespace BillSystem
             OdbcCommand myCmd = myConn.CreateCommand();
             SetCommand(myCmd, mySql);
             myConn.Open();
-            OdbcDataReader myReader = myCmd.ExecuteReader(CommandBehavior.CloseConnection);
+            OdbcDataReader myReader;
+            try
+            {
+                myReader = myCmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                myConn.Close();
+                throw;
+            }
             myCmd.Dispose();
             return myReader;
         }
@@ -72,10 +91,16 @@ namespace BillSystem
             SetCommand(myCmd, mySql, values);
             OdbcDataAdapter myAdapter = new OdbcDataAdapter(myCmd);
             DataSet myDataSet = new DataSet();
-            myConn.Open();
-            myAdapter.Fill(myDataSet, myTable);
-            myAdapter.Dispose();
-            myConn.Close();
+            try
+            {
+                myConn.Open();
+                myAdapter.Fill(myDataSet, myTable);
+            }
+            finally
+            {
+                myAdapter.Dispose();
+                myConn.Close();
+            }
             return myDataSet;
         }
         /// <summary>

@@ -423,7 +423,7 @@ namespace BillSystem
                 try
                 {
                     Newtonsoft.Json.Linq.JObject jo = Newtonsoft.Json.Linq.JObject.Parse(jsonStr);
-                    resStr = jo[key].ToString();
+                    resStr = jo[key] == null ? string.Empty : jo[key].ToString();
                 }
                 catch (Exception ex)
                 {
@@ -463,7 +463,7 @@ namespace BillSystem
         {
             string resStr = "{";
             resStr += "\"code\": \"" + code + "\",";
-            resStr += "\"message\": \"" + message + "\"";
+            resStr += "\"message\": \"" + (message ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
             resStr += "}";
             return resStr;
         }
@@ -530,10 +530,10 @@ namespace BillSystem
                 TimeSpan ts1 = new TimeSpan(DateTime1.Ticks);
                 TimeSpan ts2 = new TimeSpan(DateTime2.Ticks);
                 TimeSpan ts = ts1.Subtract(ts2).Duration();
-                string shour = ts.Hours.ToString();
+                string shour = ((int)ts.TotalHours).ToString();
                 string smin = ts.Minutes.ToString();
                 string ssec = ts.Seconds.ToString();
-                if (ts.Hours < 10) shour = "0" + ts.Hours.ToString();
+                if (ts.TotalHours < 10) shour = "0" + ts.Hours.ToString();
                 if (ts.Minutes < 10) smin = "0" + ts.Minutes.ToString();
                 if (ts.Seconds < 10) ssec = "0" + ts.Seconds.ToString();
                 dateDiff = shour + ":" + smin + ":" + ssec;
@@ -558,7 +558,7 @@ namespace BillSystem
                 TimeSpan ts1 = new TimeSpan(DateTime1.Ticks);
                 TimeSpan ts2 = new TimeSpan(DateTime2.Ticks);
                 TimeSpan ts = ts1.Subtract(ts2).Duration();
-                minues = int.Parse(ts.Minutes.ToString());
+                minues = (int)ts.TotalMinutes;
             }
             catch
             {

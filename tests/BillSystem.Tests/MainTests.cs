@@ -159,6 +159,17 @@ namespace BillSystem.Tests
 			});
 		}
 
+		private static void Export(FrmMain main, string file)
+		{
+			Ui.Do(() => Ui.Click(main.Bar2, "toolsubbsj"), f =>
+			{
+				foreach (Control c in f.Controls)
+					if (c is ComboBox && c.Text.StartsWith("票据信息")) c.Text = file;
+				foreach (Control c in f.Controls)
+					if (c.Text == "Save") ((Button)c).PerformClick();
+			});
+		}
+
 		[Fact]
 		public void ExportWritesVisibleColumnsToXls()
 		{
@@ -166,16 +177,12 @@ namespace BillSystem.Tests
 			File.Delete(file);
 			Ui.Run(() =>
 			{
+				AddBill("C", Today(), cpr: "", dqr: "");
 				AddBill("B", Today());
 				FrmMain main = Open();
-				Ui.Do(() => Ui.Click(main.Bar2, "toolsubbsj"), f =>
-				{
-					foreach (Control c in f.Controls)
-						if (c is ComboBox && c.Text.StartsWith("票据信息")) c.Text = file;
-					foreach (Control c in f.Controls)
-						if (c.Text == "Save") ((Button)c).PerformClick();
-				});
-				Assert.Equal(new[] { "导出成功：" + file }, Ui.Messages);
+				Export(main, file);
+				Export(main, Path.Combine(file, "x.xls"));
+				Assert.Equal(new[] { "导出成功：" + file, "导出失败！" }, Ui.Messages);
 				Close(main);
 			});
 			using (FileStream stream = File.OpenRead(file))
@@ -191,6 +198,8 @@ namespace BillSystem.Tests
 				Assert.Equal("0012", row.GetCell(3).StringCellValue);
 				Assert.True(DateUtil.IsCellDateFormatted(row.GetCell(13)));
 				Assert.Equal(new DateTime(2025, 1, 1), row.GetCell(13).DateCellValue);
+				Assert.Equal("C", sheet.GetRow(3).GetCell(0).StringCellValue);
+				Assert.Equal("", sheet.GetRow(3).GetCell(13).ToString());
 			}
 		}
 
@@ -206,6 +215,9 @@ namespace BillSystem.Tests
 					set.gcmcview[2, 0].Value = "号码";
 					set.gcmcview[3, 0].Value = 150;
 					set.gcmcview[4, 1].Value = false;
+					set.gcmcview.CurrentCell = set.gcmcview[2, 2];
+					set.gcmcview.BeginEdit(true);
+					set.gcmcview.EditingControl.Text = "出票人";
 					Ui.Click(set.Bar2, "toolsubedit");
 					Ui.Click(set.Bar2, "toolsubexit");
 				});
@@ -216,6 +228,7 @@ namespace BillSystem.Tests
 				Assert.Equal(150, main.gcmcview.Columns["pjhm"].Width);
 				Assert.False(main.gcmcview.Columns["pjje"].Visible);
 				Assert.True(main.gcmcview.Columns["cprqc"].Visible);
+				Assert.Equal("出票人", main.gcmcview.Columns["cprqc"].HeaderText);
 				Close(main);
 			});
 		}
