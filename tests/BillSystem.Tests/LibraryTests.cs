@@ -1,10 +1,42 @@
 using System;
+using System.Net;
+using dev.mo.net;
 using Xunit;
 
 namespace BillSystem.Tests
 {
 	public class LibraryTests
 	{
+		[Fact]
+		public void RequestSendsCookieTextAndUploadWithConnectionDroppedThrowsTheNetworkError()
+		{
+			int port = SettingsTests.FreePort();
+			HttpListener server = new HttpListener();
+			server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			server.Start();
+			string cookie = null;
+			server.BeginGetContext(result =>
+			{
+				HttpListenerContext context = server.EndGetContext(result);
+				cookie = context.Request.Headers["Cookie"];
+				context.Response.Close();
+			}, null);
+			try
+			{
+				HttpRequest req = new HttpRequest();
+				req.Cookie = "sid=1";
+				req.Request("http://127.0.0.1:" + port + "/", "GET", "");
+			}
+			finally
+			{
+				server.Close();
+			}
+			Assert.Equal("sid=1", cookie);
+			HttpRequest upload = new HttpRequest();
+			upload.addFormData("a", "1");
+			Assert.Throws<WebException>(() => upload.Upload("http://127.0.0.1:" + SettingsTests.DropOneRequest() + "/"));
+		}
+
 		[Fact]
 		public void MinutesDiffCountsWholeHours()
 		{

@@ -54,13 +54,42 @@ namespace BillSystem.Tests
 			Assert.Equal(before, File.ReadAllText(config));
 		}
 
-		[Fact]
-		public void UpgradeCheckAsksServerWithVersionAndShowsReply()
+		public static int FreePort()
 		{
 			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
 			free.Start();
 			int port = ((IPEndPoint)free.LocalEndpoint).Port;
 			free.Stop();
+			return port;
+		}
+
+		/// <summary>Takes one connection on a free port, reads the request and closes it unanswered.</summary>
+		public static int DropOneRequest()
+		{
+			TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+			server.Start();
+			server.BeginAcceptTcpClient(result =>
+			{
+				using (TcpClient client = server.EndAcceptTcpClient(result))
+				{
+					client.ReceiveTimeout = 500;
+					try
+					{
+						while (client.GetStream().Read(new byte[4096], 0, 4096) > 0) { }
+					}
+					catch (IOException)
+					{
+					}
+				}
+				server.Stop();
+			}, null);
+			return ((IPEndPoint)server.LocalEndpoint).Port;
+		}
+
+		[Fact]
+		public void UpgradeCheckAsksServerWithVersionAndShowsReply()
+		{
+			int port = FreePort();
 			HttpListener server = new HttpListener();
 			server.Prefixes.Add("http://127.0.0.1:" + port + "/");
 			server.Start();
@@ -92,6 +121,26 @@ namespace BillSystem.Tests
 				Program.Ver = 0;
 				server.Close();
 			}
+		}
+
+		[Fact]
+		public void UpgradeCheckWithConnectionDroppedThrowsTheNetworkError()
+		{
+			Ui.Run(() =>
+			{
+				Program.Ver = 2;
+				Program.PostVer_Url = "http://127.0.0.1:" + DropOneRequest() + "/CheckVer.ashx";
+				frmAbout about = new frmAbout();
+				about.Show();
+				try
+				{
+					Assert.Throws<WebException>(() => about.ButtonX1.PerformClick());
+				}
+				finally
+				{
+					Program.Ver = 0;
+				}
+			});
 		}
 
 		[Fact]

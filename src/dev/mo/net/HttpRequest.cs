@@ -298,6 +298,7 @@ namespace dev.mo.net
             }
             if (useragent_ != "") REQ.UserAgent = useragent_;
             if (referer_ != "") REQ.Referer = referer_;
+            if (cookie_ != "") REQ.Headers.Add("Cookie", cookie_);
             if (COOKIE.Count > 0)
             {
                 REQ.CookieContainer = COOKIE;
@@ -314,10 +315,11 @@ namespace dev.mo.net
                 try
                 {
                     // A WebException for an HTTP error status still carries the server's response,
-                    // so its status and body are read like a success. Any other exception is
-                    // rethrown.
+                    // so its status and body are read like a success. Any other exception, or a
+                    // WebException with no response, is rethrown.
                     WebException e = (WebException) er;
                     RES = (HttpWebResponse) e.Response;
+                    if (RES == null) throw er;
                 }
                 catch (Exception)
                 {
@@ -382,6 +384,7 @@ namespace dev.mo.net
             }
             if (useragent_ != "") REQ.UserAgent = useragent_;
             if (referer_ != "") REQ.Referer = referer_;
+            if (cookie_ != "") REQ.Headers.Add("Cookie", cookie_);
             if (COOKIE.Count > 0)
             {
                 REQ.CookieContainer = COOKIE;
@@ -406,6 +409,7 @@ namespace dev.mo.net
                 {
                     WebException e = (WebException) er;
                     RES = (HttpWebResponse) e.Response;
+                    if (RES == null) throw er;
                 }
                 catch (Exception)
                 {
@@ -559,7 +563,7 @@ namespace dev.mo.net
         {
             string str = "abcdefghijklmnopqrstuvwxyzABCDEFGHIGKLMNOPQRSTUVWXYZ0123456789";
             string returnstr = "";
-            Random rnd = new Random(8);
+            Random rnd = new Random();
             for (int i = 1; i <= len; i++)
                 returnstr += str.Substring(rnd.Next(62), 1);
             return returnstr;
