@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using CJ.DP;
 using dev.mo.net;
 using Xunit;
 
@@ -48,6 +49,19 @@ namespace BillSystem.Tests
 		{
 			Assert.Equal("1", solsator_DealDB.GetNewJsonValue("{\"code\": 1}", "code"));
 			Assert.Equal("", solsator_DealDB.GetNewJsonValue("{\"code\": 1}", "message"));
+		}
+
+		[Fact]
+		public void SubstringByCNStartsAtBegin()
+		{
+			Assert.Equal("票据12", Caiji.SubstringByCN("ab票据123", 2, 6));
+			Assert.Equal("cd", Caiji.SubstringByCN("abcdef", 2, 2));
+		}
+
+		[Fact]
+		public void HtmlToTxtDropsScriptSpanningLines()
+		{
+			Assert.Equal("票据号码", Caiji.HtmlToTxt("<script type=\"text/javascript\">\nvar a = 1;\n</script><b>票据号码</b>"));
 		}
 	}
 }

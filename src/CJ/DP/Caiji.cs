@@ -35,14 +35,14 @@ namespace CJ.DP
 
                     if (Len>0)
                     {
-                        content=Caijitxt.Substring(0,Len);
+                        content=Caijitxt.Substring(0,Math.Min(Len,Caijitxt.Length));
                     }
                 }
                 else
                 {
                     if (Len>0)
                     {
-                        content = Caijitxt.Substring(0, Len);
+                        content = Caijitxt.Substring(0, Math.Min(Len, Caijitxt.Length));
                     }
                     else
                     {
@@ -75,7 +75,7 @@ namespace CJ.DP
             int n = 0;
             for (int i = 0; i < result.Length; i++)
             {
-                if (b[i] == 63) n += 2; else n++;
+                if (b[i] == 63 && result[i] != '?') n += 2; else n++;
                 if (n <= l - endStr.Length) t += result.Substring(i, 1);
                 else if (n > l) break;
             }
@@ -93,6 +93,7 @@ namespace CJ.DP
         /// <returns></returns>
         public static string SubstringByCN(string strInput, int begin, int length)
         {
+            strInput = strInput.Substring(begin);
             if (Regex.IsMatch(strInput, @"[\u4e00-\u9fa5\uF900-\uFA2D]", RegexOptions.IgnoreCase))
             {
                 string temp = Regex.Replace(strInput, @"[\u4e00-\u9fa5\uF900-\uFA2D]", "**", RegexOptions.IgnoreCase);
@@ -193,7 +194,7 @@ namespace CJ.DP
         public static string HtmlToTxt(string strHtml)
         {
             string[] aryReg ={ 
-                          @"<script[^>]*?>.*?</script>", 
+                          @"(?s)<script[^>]*?>.*?</script>", 
                           @"<(\/\s*)?!?((\w+:)?\w+)(\w+(\s*=?\s*(([""'])(\\[""'tbnr]|[^\7])*?\7|\w+)|.{0})|\s)*?(\/\s*)?>",  
                           @"([\r\n])[\s]+", 
                           @"&(quot|#34);", 
@@ -217,11 +218,11 @@ namespace CJ.DP
                 Regex regex = new Regex(aryReg[i], RegexOptions.IgnoreCase);
                 strOutput = regex.Replace(strOutput, string.Empty);
             }
-            strOutput.Replace("\n", "");
-            strOutput.Replace("\t", "");
-            strOutput.Replace("<", "");
-            strOutput.Replace(">", "");
-            strOutput.Replace("\r\n", "");
+            strOutput = strOutput.Replace("\n", "");
+            strOutput = strOutput.Replace("\t", "");
+            strOutput = strOutput.Replace("<", "");
+            strOutput = strOutput.Replace(">", "");
+            strOutput = strOutput.Replace("\r\n", "");
 
             return strOutput.Trim();
         }
@@ -457,6 +458,7 @@ namespace CJ.DP
         }
         protected static string changeDate(string datestr)
         {
+            if (datestr.Length < 8) return datestr;
             string strout = datestr.Substring(0, 4) + "-" + datestr.Substring(4, 2) + "-" + datestr.Substring(6, 2);
             return strout;
         }
