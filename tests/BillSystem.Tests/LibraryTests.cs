@@ -12,16 +12,8 @@ namespace BillSystem.Tests
 		public void RequestSendsCookieTextAndUploadWithConnectionDroppedThrowsTheNetworkError()
 		{
 			int port = SettingsTests.FreePort();
-			HttpListener server = new HttpListener();
-			server.Prefixes.Add("http://127.0.0.1:" + port + "/");
-			server.Start();
 			string cookie = null;
-			server.BeginGetContext(result =>
-			{
-				HttpListenerContext context = server.EndGetContext(result);
-				cookie = context.Request.Headers["Cookie"];
-				context.Response.Close();
-			}, null);
+			HttpListener server = SettingsTests.AnswerOnce(port, context => cookie = context.Request.Headers["Cookie"]);
 			try
 			{
 				HttpRequest req = new HttpRequest();

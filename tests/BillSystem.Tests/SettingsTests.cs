@@ -63,6 +63,21 @@ namespace BillSystem.Tests
 			return port;
 		}
 
+		/// <summary>Serves one request on port with answer, then closes its response.</summary>
+		public static HttpListener AnswerOnce(int port, Action<HttpListenerContext> answer)
+		{
+			HttpListener server = new HttpListener();
+			server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			server.Start();
+			server.BeginGetContext(result =>
+			{
+				HttpListenerContext context = server.EndGetContext(result);
+				answer(context);
+				context.Response.Close();
+			}, null);
+			return server;
+		}
+
 		/// <summary>Takes one connection on a free port, reads the request and closes it unanswered.</summary>
 		public static int DropOneRequest()
 		{
@@ -90,18 +105,13 @@ namespace BillSystem.Tests
 		public void UpgradeCheckAsksServerWithVersionAndShowsReply()
 		{
 			int port = FreePort();
-			HttpListener server = new HttpListener();
-			server.Prefixes.Add("http://127.0.0.1:" + port + "/");
-			server.Start();
 			string request = null;
-			server.BeginGetContext(result =>
+			HttpListener server = AnswerOnce(port, context =>
 			{
-				HttpListenerContext context = server.EndGetContext(result);
 				request = new StreamReader(context.Request.InputStream).ReadToEnd();
 				byte[] reply = Encoding.UTF8.GetBytes("发现新版本3");
 				context.Response.OutputStream.Write(reply, 0, reply.Length);
-				context.Response.Close();
-			}, null);
+			});
 			try
 			{
 				Ui.Run(() =>
