@@ -95,8 +95,7 @@ namespace BillSystem
 				if (myTable.Rows.Count > 0)
 				{
 					int i = 0;
-					int num = 0;
-					int num2 = 0;
+					int endRec = 0;
 					DataTable pageTable = null;
 					if (currentPage == 1)
 					{
@@ -121,14 +120,13 @@ namespace BillSystem
 					pageTable = myTable.Clone();
 					if (currentPage == PageCount)
 					{
-						num2 = maxRec;
+						endRec = maxRec;
 					}
 					else
 					{
-						num2 = pageSize * currentPage;
+						endRec = pageSize * currentPage;
 					}
-					num = recNo;
-					for (i = recNo; i <= num2 - 1; i++)
+					for (i = recNo; i <= endRec - 1; i++)
 					{
 						pageTable.ImportRow(myTable.Rows[i]);
 						recNo++;
@@ -177,8 +175,8 @@ namespace BillSystem
 		private void DisplayPageInfo()
 		{
 			Toolpagetol.Text = "页，共 " + PageCount.ToString() + "页";
-			Toolpagenum.SelectedIndex = int.Parse(currentPage.ToString()) - 1;
-			if (PageCount.ToString() == "1")
+			Toolpagenum.SelectedIndex = currentPage - 1;
+			if (PageCount == 1)
 			{
 				Toolreg.Text = "当前记录:(1-" + Convert.ToString(recNo) + "),共有" + Convert.ToString(maxRec) + "条记录";
 				return;
@@ -224,7 +222,7 @@ namespace BillSystem
 
 		private void Toolpagenum_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			currentPage = int.Parse((Toolpagenum.SelectedIndex + 1).ToString());
+			currentPage = Toolpagenum.SelectedIndex + 1;
 			recNo = pageSize * (currentPage - 1);
 			LoadPage();
 		}
@@ -277,8 +275,7 @@ namespace BillSystem
 
 		public void LoadsubList()
 		{
-			string myStrSql = "";
-			myStrSql = "select pjhm,bsr,bbsr,bz,bsrq,xh from fd_tick_beishu  where pjhm='" + Convert.ToString(gcmcview.CurrentRow.Cells["pjhm"].Value).Replace("'", "''");
+			string myStrSql = "select pjhm,bsr,bbsr,bz,bsrq,xh from fd_tick_beishu  where pjhm='" + Convert.ToString(gcmcview.CurrentRow.Cells["pjhm"].Value).Replace("'", "''");
 			myStrSql += "' order by xh asc";
 			DataTable myTab = myDB.GetTab(myStrSql);
 			DataGridViewX1.DataSource = myTab;
@@ -341,7 +338,7 @@ namespace BillSystem
 
 		private void toolsubdelete_Click(object sender, EventArgs e)
 		{
-            string pjhm = Convert.ToString(gcmcview.CurrentRow.Cells[2].Value.ToString());
+            string pjhm = gcmcview.CurrentRow.Cells[2].Value.ToString();
 			Currentrow = gcmcview.CurrentRow.Index;
 			DialogResult r = MessageBox.Show("确定要删除该记录吗？", "删除提醒", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 			if (r == DialogResult.OK)
