@@ -17,7 +17,7 @@ namespace BillSystem
         /// </summary>
         public bool OutToExcelFromDataGridView(string title, DataGridView dgv,bool isShowExcel, string fileName)
         {
-            int MName = 0;
+            int visibleColumns = 0;
             int exceli = 1;
 
             // With no rows, no Excel instance is started.
@@ -36,10 +36,10 @@ namespace BillSystem
                 // with two hidden merge A1:C1.
                 foreach (DataGridViewColumn col in dgv.Columns )
                 {
-                   if( col.Visible) MName += 1;
+                   if( col.Visible) visibleColumns += 1;
                 }
                 Excel.Worksheet workSheet = (Excel.Worksheet)excel.ActiveSheet;
-                workSheet.get_Range(workSheet.Cells[1, 1], workSheet.Cells[1, MName]).Merge();
+                workSheet.get_Range(workSheet.Cells[1, 1], workSheet.Cells[1, visibleColumns]).Merge();
                 excel.Cells[1, 1] = title;
                 ((Excel.Range)excel.Cells[1, 1]).HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 exceli = 1;
@@ -95,19 +95,19 @@ namespace BillSystem
                     }
                 }
                 
-                int ooo;
-                string sss = excel.Application.Version; 
+                int fileFormat;
+                string version = excel.Application.Version;
 
                 // Excel versions below 12 save with format code -4243, and later versions with 56.
-                if (Convert.ToDouble(sss) < 12)
+                if (Convert.ToDouble(version) < 12)
                 {
-                    ooo = -4243;
+                    fileFormat = -4243;
                 }
                 else
                 {
-                    ooo = 56;
+                    fileFormat = 56;
                 }
-                workSheet.SaveAs(fileName, ooo, Type.Missing,
+                workSheet.SaveAs(fileName, fileFormat, Type.Missing,
                          Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 
             }
@@ -133,7 +133,6 @@ namespace BillSystem
         private void   KillProcess(string processName)
         {
 
-            Process myproc = new Process();
             //得到所有打开的进程   
             try
             {
