@@ -68,7 +68,7 @@ namespace BillSystem
 
 		private void btnsearch_Click(object sender, EventArgs e)
 		{
-			string text = "";
+			string searchSql = "";
 			bool isSearch = false;
 
 			// Single quotes are doubled so a name like O'Brien stays inside the quoted literal,
@@ -77,63 +77,63 @@ namespace BillSystem
 			string drawerName = txtcprqc.Text.Trim().Replace("'", "''");
 			string payeeName = txtskrqc.Text.Trim().Replace("'", "''");
 			string acceptorName = txtcdhmc.Text.Trim().Replace("'", "''");
-			string text3 = txtcpr1.Text;
-			string text4 = txtcpr2.Text;
-			string text5 = txtdqr1.Text;
-			string text6 = txtdqr2.Text;
+			string drawDateFrom = txtcpr1.Text;
+			string drawDateTo = txtcpr2.Text;
+			string dueDateFrom = txtdqr1.Text;
+			string dueDateTo = txtdqr2.Text;
 
-			// Each clause starts with " and", so the caller must append the text after an existing
-			// condition. With every field empty the text stays "" and IsSearch stays false.
+			// Each clause starts with " and", so the caller must append searchSql after an existing
+			// condition. With every field empty searchSql stays "" and IsSearch stays false.
 			if (!string.IsNullOrEmpty(billNumber))
 			{
 				isSearch = true;
-				text = text + " and  pjhm like '%" + billNumber + "%'";
+				searchSql = searchSql + " and  pjhm like '%" + billNumber + "%'";
 			}
 			if (!string.IsNullOrEmpty(drawerName))
 			{
 				isSearch = true;
-				text = text + " and  cprqc like '%" + drawerName + "%'";
+				searchSql = searchSql + " and  cprqc like '%" + drawerName + "%'";
 			}
 			if (!string.IsNullOrEmpty(payeeName))
 			{
 				isSearch = true;
-				text = text + " and  skrqc like '%" + payeeName + "%'";
+				searchSql = searchSql + " and  skrqc like '%" + payeeName + "%'";
 			}
 			if (!string.IsNullOrEmpty(acceptorName))
 			{
 				isSearch = true;
-				text = text + " and  cdhmc like '%" + acceptorName + "%'";
+				searchSql = searchSql + " and  cdhmc like '%" + acceptorName + "%'";
 			}
-			if (!string.IsNullOrEmpty(text3))
+			if (!string.IsNullOrEmpty(drawDateFrom))
 			{
 				isSearch = true;
 				// Dates are wrapped in # as date literals, using the control's display text as it
 				// stands. A range end left empty adds no bound on that side.
-				text = text + " and  cpr >= #" + text3 + "#";
+				searchSql = searchSql + " and  cpr >= #" + drawDateFrom + "#";
 			}
-			if (!string.IsNullOrEmpty(text4))
+			if (!string.IsNullOrEmpty(drawDateTo))
 			{
 				isSearch = true;
-				text = text + " and  cpr <= #" + text4 + "#";
+				searchSql = searchSql + " and  cpr <= #" + drawDateTo + "#";
 			}
-			if (!string.IsNullOrEmpty(text5))
+			if (!string.IsNullOrEmpty(dueDateFrom))
 			{
 				isSearch = true;
-				text = text + " and  dqr >= #" + text5 + "#";
+				searchSql = searchSql + " and  dqr >= #" + dueDateFrom + "#";
 			}
-			if (!string.IsNullOrEmpty(text6))
+			if (!string.IsNullOrEmpty(dueDateTo))
 			{
 				isSearch = true;
-				text = text + " and  dqr <= #" + text6 + "#";
+				searchSql = searchSql + " and  dqr <= #" + dueDateTo + "#";
 			}
 			// 清除查询 drops the filter, so the list shows today's bills again.
 			if (chksearch.Checked)
 			{
-				text = "";
+				searchSql = "";
 				isSearch = false;
 			}
 			// Both values must be set before Loadinfo, which reloads the list.
-			Program.SearchSql = text;
+			Program.SearchSql = searchSql;
 			Program.IsSearch = isSearch;
 			f1.Loadinfo();
 			Close();
