@@ -170,13 +170,13 @@ namespace CJ.DP
             CharEnumerator charts = HtmlToTxt(strHtml).GetEnumerator();
             while (charts.MoveNext())
             {
-                byte[] b_str = new byte[1];
+                byte[] b_str;
                 string s_it = charts.Current.ToString().Trim();
                 int i_code;
                 if (!string.IsNullOrEmpty(s_it))
                 {
                     b_str = System.Text.Encoding.ASCII.GetBytes(s_it);
-                    i_code = (int)(b_str[0]);
+                    i_code = b_str[0];
                     if (i_code != 32)
                     {
                         content += charts.Current.ToString();
@@ -211,7 +211,6 @@ namespace CJ.DP
                           @"<!--.*\n"
                           };
 
-            string newReg = aryReg[0];
             string strOutput = strHtml;
             for (int i = 0; i < aryReg.Length; i++)
             {
@@ -236,17 +235,16 @@ namespace CJ.DP
         /// <returns></returns>
         public static bool RealTable(string keytxt, string Ptxt)
         {
-            string keyword = keytxt;
-            string[] words = keyword.Split(',');
-            bool isRideo = true;
+            string[] words = keytxt.Split(',');
+            bool allFound = true;
             foreach (string word in words)
             {
                 if (Ptxt.IndexOf(word) < 0)
                 {
-                    isRideo = false;
+                    allFound = false;
                 }
             }
-            return isRideo;
+            return allFound;
         }
 
         public static System.Data.DataSet CreateDataSet_Bei(string allstr, string findstr, string pjhm, int dateNum)
@@ -267,7 +265,6 @@ namespace CJ.DP
             for (int j = 1; j <= i; j++)
             {
                 System.Data.DataRow dr = dt.NewRow();
-                System.DateTime d = System.DateTime.Now;
                 string bsr = Get_Caiji(allstr, "背书人名称", j, "ＡＢＣＤＥＦ", 0);
                 string bbsr = Get_Caiji(allstr, "ＡＢＣＤＥＦ", j, "不得转让标记", 0);
                 string bz = Get_Caiji(allstr, "不得转让标记", j, "背书日期", 0);
@@ -307,7 +304,6 @@ namespace CJ.DP
             for (int j = 1; j <= i; j++)
             {
                 System.Data.DataRow dr = dt.NewRow();
-                System.DateTime d = System.DateTime.Now;
                 string bsr = Get_Caiji(allstr, "背书人名称：", j, "ＡＢＣＤＥＦ：", 0);
                 string bbsr = Get_Caiji(allstr, "ＡＢＣＤＥＦ：", j, "是否可转让：", 0);
                 string bz = Get_Caiji(allstr, "是否可转让：", j, "背书日期：", 0);
@@ -346,7 +342,6 @@ namespace CJ.DP
             for (int j = 1; j <= i; j++)
             {
                 System.Data.DataRow dr = dt.NewRow();
-                System.DateTime d = System.DateTime.Now;
                 string bsr = Get_Caiji(allstr, "背书人名称", j, "ＡＢＣＤＥＦ", 0);
                 string bbsr = Get_Caiji(allstr, "ＡＢＣＤＥＦ", j, "背书日期", 0);
                 string bz = Get_Caiji(allstr, "不得转让标记", j, "背书日期", 0);
@@ -383,7 +378,6 @@ namespace CJ.DP
             for (int j = 1; j <= i; j++)
             {
                 System.Data.DataRow dr = dt.NewRow();
-                System.DateTime d = System.DateTime.Now;
                 bei_s = Get_Caiji(allstr, "背书转让", j, "背书转让", 0);
                 string bsr = "";
                 string bbsr = "";
@@ -437,7 +431,6 @@ namespace CJ.DP
             for (int j = 1; j <= i; j++)
             {
                 System.Data.DataRow dr = dt.NewRow();
-                System.DateTime d = System.DateTime.Now;
                 string bsr = Get_Caiji(allstr, "背书人名称", j, "ＡＢＣＤＥＦ", 0);
                 string bbsr = Get_Caiji(allstr, "ＡＢＣＤＥＦ", j, "能否转让", 0);
                 string bz = Get_Caiji(allstr, "能否转让", j, "背书日期", 0);
