@@ -565,7 +565,7 @@ namespace dev.mo.net
             string returnstr = "";
             Random rnd = new Random();
             for (int i = 1; i <= len; i++)
-                returnstr += str.Substring(rnd.Next(62), 1);
+                returnstr += str.Substring(rnd.Next(str.Length), 1);
             return returnstr;
         }
 
