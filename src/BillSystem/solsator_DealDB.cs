@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.Net;
 using System.IO;
 using System.Text;
@@ -83,7 +82,7 @@ namespace BillSystem
             {
                 returnValue = int.Parse(Element.ToString());
             }
-            catch (Exception ex){}
+            catch (Exception){}
             
             return returnValue;
         }
@@ -256,7 +255,7 @@ namespace BillSystem
                     return true;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }
