@@ -44,17 +44,17 @@ namespace BillSystem
 			{
 				string colname = dataRow["lid"].ToString();
 				string coltxt = dataRow["lname"].ToString();
-				bool hidd = bool.Parse(dataRow["isview"].ToString());
+				bool visible = bool.Parse(dataRow["isview"].ToString());
 				int widthpx = int.Parse(dataRow["lwidth"].ToString());
-				FrmMain.hiddencolumn(colname, coltxt, hidd, widthpx, this.gcmcview);
+				FrmMain.hiddencolumn(colname, coltxt, visible, widthpx, this.gcmcview);
 			}
 		}
 
-		public static void hiddencolumn(string colname, string coltxt, bool hidd, int widthpx, DevComponents.DotNetBar.Controls.DataGridViewX grid)
+		public static void hiddencolumn(string colname, string coltxt, bool visible, int widthpx, DevComponents.DotNetBar.Controls.DataGridViewX grid)
 		{
 			if (colname != "pjhm")
 			{
-				grid.Columns[colname].Visible = hidd;
+				grid.Columns[colname].Visible = visible;
 			}
 			grid.Columns[colname].Width = widthpx;
 			grid.Columns[colname].HeaderText = coltxt;
