@@ -51,10 +51,10 @@ namespace BillSystem
                 int _id = int.Parse(gcmcview[0, i].Value.ToString());
                 // Single quotes are doubled so a title containing one stays a single SQL string
                 // literal.
-                string _na = gcmcview[2, i].Value.ToString().Replace("'", "''");
+                string _lname = gcmcview[2, i].Value.ToString().Replace("'", "''");
                 int _lwidth = int.Parse(gcmcview[3, i].Value.ToString());
-                bool _isv = bool.Parse(gcmcview[4, i].Value.ToString());
-                string _sql = "update fd_colconfig set lname='" + _na + "',lwidth=" + _lwidth + ",isview=" + _isv +
+                bool _isview = bool.Parse(gcmcview[4, i].Value.ToString());
+                string _sql = "update fd_colconfig set lname='" + _lname + "',lwidth=" + _lwidth + ",isview=" + _isview +
                               " where id=" + _id + "";
                 // Each row is sent as its own update, so an exception on a later row leaves the
                 // earlier rows already saved.
